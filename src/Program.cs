@@ -1,0 +1,51 @@
+using System.IO;
+using System.Security.AccessControl;
+using System.Security.Principal;
+using ProcessPrivileges;
+using System.Diagnostics;
+
+namespace ChangeOwer
+{
+	class Program
+	{
+		static void Main(string[] args)
+		{
+			doit(new DirectoryInfo("D:\\0be698f96b2c9c12d51f1273"));
+		}
+
+		/// <summary>
+		/// Recursive: each subfolder gets its new owner before its own contents are processed, then
+		/// files follow. The folder passed in keeps its owner.
+		/// </summary>
+		static void doit(DirectoryInfo di)
+		{
+
+			DirectoryInfo[] subDirs = di.GetDirectories();
+			for (int i = 0; i < subDirs.Length; i++)
+			{
+				DirectoryInfo sdi = subDirs[i];
+				// Take-ownership lets the owner be set without write-owner rights on the item, and
+				// the privilege is held only inside this block.
+				using (var p = new PrivilegeEnabler(Process.GetCurrentProcess(), Privilege.TakeOwnership))
+				{
+					DirectorySecurity s = sdi.GetAccessControl();
+					s.SetOwner(WindowsIdentity.GetCurrent().User);
+					Directory.SetAccessControl(sdi.FullName, s);
+				}
+				doit(sdi);
+			}
+			FileInfo[] files = di.GetFiles();
+			for (int i = 0; i < files.Length; i++)
+			{
+				FileInfo fi = files[i];
+				using (var p = new PrivilegeEnabler(Process.GetCurrentProcess(), Privilege.TakeOwnership))
+				{
+					FileSecurity s = fi.GetAccessControl();
+					s.SetOwner(WindowsIdentity.GetCurrent().User);
+					File.SetAccessControl(fi.FullName, s);
+				}
+			}
+		}
+
+	}
+}
