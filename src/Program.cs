@@ -28,7 +28,7 @@ namespace ChangeOwer
 				// the privilege is held only inside this block.
 				using (var p = new PrivilegeEnabler(Process.GetCurrentProcess(), Privilege.TakeOwnership))
 				{
-					DirectorySecurity s = sdi.GetAccessControl();
+					DirectorySecurity s = new DirectorySecurity();
 					s.SetOwner(WindowsIdentity.GetCurrent().User);
 					Directory.SetAccessControl(sdi.FullName, s);
 				}
@@ -40,7 +40,7 @@ namespace ChangeOwer
 				FileInfo fi = files[i];
 				using (var p = new PrivilegeEnabler(Process.GetCurrentProcess(), Privilege.TakeOwnership))
 				{
-					FileSecurity s = fi.GetAccessControl();
+					FileSecurity s = new FileSecurity();
 					s.SetOwner(WindowsIdentity.GetCurrent().User);
 					File.SetAccessControl(fi.FullName, s);
 				}
