@@ -27,9 +27,10 @@ namespace ChangeOwer
 				// Take-ownership lets the owner be set without write-owner rights on the item, and
 				// the privilege is held only inside this block.
 				using (var p = new PrivilegeEnabler(Process.GetCurrentProcess(), Privilege.TakeOwnership))
+				using (WindowsIdentity id = WindowsIdentity.GetCurrent())
 				{
 					DirectorySecurity s = new DirectorySecurity();
-					s.SetOwner(WindowsIdentity.GetCurrent().User);
+					s.SetOwner(id.User);
 					Directory.SetAccessControl(sdi.FullName, s);
 				}
 				doit(sdi);
@@ -39,9 +40,10 @@ namespace ChangeOwer
 			{
 				FileInfo fi = files[i];
 				using (var p = new PrivilegeEnabler(Process.GetCurrentProcess(), Privilege.TakeOwnership))
+				using (WindowsIdentity id = WindowsIdentity.GetCurrent())
 				{
 					FileSecurity s = new FileSecurity();
-					s.SetOwner(WindowsIdentity.GetCurrent().User);
+					s.SetOwner(id.User);
 					File.SetAccessControl(fi.FullName, s);
 				}
 			}
