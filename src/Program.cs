@@ -10,14 +10,14 @@ namespace ChangeOwer
 	{
 		static void Main(string[] args)
 		{
-			doit(new DirectoryInfo("D:\\0be698f96b2c9c12d51f1273"));
+			ChangeOwners(new DirectoryInfo("D:\\0be698f96b2c9c12d51f1273"));
 		}
 
 		/// <summary>
 		/// Recursive: each subfolder gets its new owner before its own contents are processed, then
 		/// files follow. The folder passed in keeps its owner.
 		/// </summary>
-		static void doit(DirectoryInfo di)
+		static void ChangeOwners(DirectoryInfo di)
 		{
 
 			DirectoryInfo[] subDirs = di.GetDirectories();
@@ -33,7 +33,7 @@ namespace ChangeOwer
 					s.SetOwner(id.User);
 					Directory.SetAccessControl(sdi.FullName, s);
 				}
-				doit(sdi);
+				ChangeOwners(sdi);
 			}
 			FileInfo[] files = di.GetFiles();
 			for (int i = 0; i < files.Length; i++)
